@@ -66,9 +66,8 @@ public class ResultScreen : MonoBehaviour {
 	// Use this for initialization
 	void OnEnable () {
 		
-		// The range 0 to 5 equals Constant.MAX_FUEL. A Unity slider clamps its value, so stored
-		// fuel above 5 shows a full bar.
-		m_FuelSlider.maxValue = 5.0f;
+		// A Unity slider clamps its value, so stored fuel above Constant.MAX_FUEL shows a full bar.
+		m_FuelSlider.maxValue = Constant.MAX_FUEL;
 	}
 
 	/// <summary>
