@@ -147,7 +147,7 @@ public class ResultScreen : MonoBehaviour {
 
 	public void OnRateUsClick () {
 
-		Application.OpenURL ("market://details?id=com.quarivo.citybusdriver2018");
+		Application.OpenURL ("market://details?id=" + Constant.BUNDLE_IDENTIFIER);
 	}
 
 	/// <summary>
