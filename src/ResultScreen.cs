@@ -128,8 +128,7 @@ public class ResultScreen : MonoBehaviour {
 		// These values are read from PlayerPrefs rather than passed in, so the caller must save
 		// Money, Rating and Fuel first. A missing key reads as 0.
 		SetTotalMoney = PlayerPrefs.GetFloat ("Money");
-		float rating = PlayerPrefs.GetFloat ("Rating");
-		m_OverAllRating.text = rating.ToString ("F2");
+		m_OverAllRating.text = PlayerPrefs.GetFloat ("Rating").ToString ("F2");
 		SetFuel = PlayerPrefs.GetFloat ("Fuel");
 	}
 
